@@ -1,0 +1,6 @@
+CREATE DATABASE IF NOT EXISTS pos;
+CREATE USER IF NOT EXISTS pos@localhost IDENTIFIED BY 'pos';
+GRANT ALL ON pos.* TO pos@localhost;
+USE pos;
+CREATE TABLE IF NOT EXISTS ProductLevel (ProductLevelID INT PRIMARY KEY, ProductLevelName VARCHAR(50));
+CREATE TABLE IF NOT EXISTS MenuGroup (MenuGroupID INT PRIMARY KEY, ProductLevelID INT, MenuGroupName VARCHAR(50));

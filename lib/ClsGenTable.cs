@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 using ClsModel;
 
 namespace ClsGenTable
@@ -11,7 +12,7 @@ namespace ClsGenTable
             String html = "<table><tr><th>" + txtLabel[0] + "</th><th>" + txtLabel[1] + "</th><th>" + txtLabel[2] + "</th></tr>";
             for (int i = (pageCurr - 1) * 10; i < listMenuGroup.Count && i < pageCurr * 10; i++)
             {
-                html += "<tr><td>" + (i + 1) + "</td><td>" + listMenuGroup[i].MenuGroupName + "</td><td>" + listMenuGroup[i].ProductLevelName + "</td></tr>";
+                html += "<tr><td>" + (i + 1) + "</td><td>" + HttpUtility.HtmlEncode(listMenuGroup[i].MenuGroupName) + "</td><td>" + HttpUtility.HtmlEncode(listMenuGroup[i].ProductLevelName) + "</td></tr>";
             }
             html += "</table>" + txtLabel[3];
             int productLevelId = listProductLevel.Count == 1 ? listProductLevel[0].ProductLevelID : 0;

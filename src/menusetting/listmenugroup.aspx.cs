@@ -64,12 +64,12 @@ public class MenuGroupSetting_listMenuGroup : System.Web.UI.Page
 
             if (!Page.IsPostBack)
             {
-                int groupID = 0;
+                int productLevelId = 0;
                 if (Request.QueryString.Get("productLevelId") != null)
                 {
-                    groupID = Convert.ToInt32(Request.QueryString.Get("productLevelId"));
+                    productLevelId = Convert.ToInt32(Request.QueryString.Get("productLevelId"));
                 }
-                result.InnerHtml = createTableMenuGroup(lang,groupID);                               
+                result.InnerHtml = createTableMenuGroup(lang,productLevelId);                               
             }
           
         }     

@@ -44,10 +44,8 @@ public class MenuGroupSetting_listMenuGroup : System.Web.UI.Page
 
     protected void connectDB()
     {
-        String server = "";
-        String dbname = "";
-        server = System.Web.Configuration.WebConfigurationManager.AppSettings["DBServer"].ToString();
-        dbname = System.Web.Configuration.WebConfigurationManager.AppSettings["DBName"].ToString();
+        String server = System.Web.Configuration.WebConfigurationManager.AppSettings["DBServer"];
+        String dbname = System.Web.Configuration.WebConfigurationManager.AppSettings["DBName"];
         conn = db.EstablishConnection(server, dbname);
     }
 
@@ -100,8 +98,7 @@ public class MenuGroupSetting_listMenuGroup : System.Web.UI.Page
         strPath += "\\Resources\\";
         strPath += strLang;
 
-        List<Language_Data> listLang = new List<Language_Data>();
-        listLang = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40002, -1, -1, langid, strPath);
+        List<Language_Data> listLang = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40002, -1, -1, langid, strPath);
 
         Label1.Text = listLang[0].Lang;                  
         txtLabel.Insert(0, listLang[1].Lang);
